@@ -46,8 +46,7 @@ namespace slChinaMapWeb
         }
 
         /// <summary>
-        /// These are the bounds of the parent canvas, not of this marker, so every marker on one
-        /// canvas reports the same rectangle. With no parent an empty Rect is returned.
+        /// The bounds of this marker on its parent canvas. With no parent an empty Rect is returned.
         /// </summary>
         public Rect RootBounds
         {
@@ -62,10 +61,10 @@ namespace slChinaMapWeb
                     // The cast throws when the parent is anything other than a Canvas.
                     Canvas parent = (Canvas)this.Parent;
                     return new Rect(
-                        (double)parent.GetValue(Canvas.LeftProperty),
-                        (double)parent.GetValue(Canvas.TopProperty),
-                        parent.Width,
-                        parent.Height);
+                        (double)this.GetValue(Canvas.LeftProperty),
+                        (double)this.GetValue(Canvas.TopProperty),
+                        this.Width,
+                        this.Height);
 
                 }
             }

@@ -64,8 +64,7 @@ namespace slChinaMapWeb
 
             foreach (MapPoint p in _points)
             {
-                // RootBounds is the parent canvas rectangle, so the first marker on a containing
-                // canvas is returned.
+                // RootBounds is the marker's own rectangle; the first marker containing the point wins.
                 Rect r = p.RootBounds;
                 if (r.Contains(location))
                 {
