@@ -51,8 +51,7 @@ namespace slChinaMapWeb
              MapPathSegment path = new MapPathSegment(this.Points);
 
              PathGeometry pgPath = (PathGeometry)path.Path.Data;
-             // Each click adds another path, and the resource key must be unique, so a second
-             // click fails at Resources.Add.
+             // Each click adds another path; its storyboard replaces the one stored under "ds".
              chinaMap.Children.Add(path.Path);
 
              LineSegment ls = pgPath.Figures[0].Segments[0] as LineSegment;
@@ -80,6 +79,7 @@ namespace slChinaMapWeb
              Storyboard sb = new Storyboard();
              sb.Children.Add(pkf);
              // The storyboard is stored under "ds" but is not started here.
+             this.LayoutRoot.Resources.Remove("ds");
              this.LayoutRoot.Resources.Add("ds", sb);
          }
          #endregion

@@ -63,5 +63,18 @@ namespace slChinaMapWeb.Tests
             Assert.Equal(TimeSpan.FromSeconds(5), animation.Duration.TimeSpan);
             Assert.Equal(figure.Segments.Take(2).Cast<LineSegment>().Select(s => s.Point), animation.KeyFrames.Select(k => k.Value));
         }
+
+        [Fact]
+        public void SecondRouteClickDrawsTheRouteAgain()
+        {
+            PluginHost.Click(page.btnline);
+            object first = page.LayoutRoot.Resources["ds"];
+            PluginHost.Click(page.btnline);
+
+            Assert.Equal(2, page.chinaMap.Children.OfType<Path>().Count());
+            Assert.Equal("", output.ToString());
+            Assert.IsType<Storyboard>(page.LayoutRoot.Resources["ds"]);
+            Assert.NotSame(first, page.LayoutRoot.Resources["ds"]);
+        }
     }
 }
