@@ -62,25 +62,25 @@ namespace slChinaMapWeb
 
              LinearPointKeyFrame kf1 = new LinearPointKeyFrame();
              kf1.Value = ls.Point;
-             // Both key frames sit at 0.5 seconds within the 5 second duration, so the second
-             // value replaces the first at that moment.
+             // The first key frame is reached at 0.5 seconds, the second at the end of the 5 second
+             // duration.
              kf1.KeyTime = KeyTime.FromTimeSpan(TimeSpan.FromSeconds(0.5));
              pkf.KeyFrames.Add(kf1);
 
              LinearPointKeyFrame kf2 = new LinearPointKeyFrame();
              kf2.Value = ls1.Point;
-             kf2.KeyTime = KeyTime.FromTimeSpan(TimeSpan.FromSeconds(0.5));
+             kf2.KeyTime = KeyTime.FromTimeSpan(TimeSpan.FromSeconds(5));
              pkf.KeyFrames.Add(kf2);
 
-             // The target is the geometry while the property path starts from Path.Data, so it
-             // resolves only if the geometry exposes that chain.
-             Storyboard.SetTarget(pkf, pgPath);
+             // The target is the route's Path, where the property path starts from Path.Data.
+             Storyboard.SetTarget(pkf, path.Path);
              Storyboard.SetTargetProperty(pkf, new PropertyPath("((System.Windows.Media.LineSegment)(((System.Windows.Media.PathGeometry)(Path.Data)).Figures[0].Segments[0])).Point"));
              Storyboard sb = new Storyboard();
              sb.Children.Add(pkf);
-             // The storyboard is stored under "ds" but is not started here.
+             // The storyboard is stored under "ds" and started.
              this.LayoutRoot.Resources.Remove("ds");
              this.LayoutRoot.Resources.Add("ds", sb);
+             sb.Begin();
          }
          #endregion
 

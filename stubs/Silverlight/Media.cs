@@ -104,6 +104,11 @@ namespace System.Windows.Media.Animation
         public static void SetTarget(Timeline timeline, DependencyObject target) => timeline.SetValue(TargetProperty, target);
 
         public static void SetTargetProperty(Timeline timeline, PropertyPath path) => timeline.SetValue(TargetPropertyProperty, path);
+
+        // Nothing is animated here, so starting the storyboard does nothing.
+        public void Begin()
+        {
+        }
     }
 
     public abstract class PointKeyFrame
