@@ -35,7 +35,7 @@ namespace slChinaMapWeb
             get { return _point; }
         }
 
-        public Point OffsetCumulative
+        public Point OffsetPoint
         {
             // The route is drawn 3 right and 4.5 down of the marker position; for example (210,
             // 250) gives (213, 254.5).

@@ -70,7 +70,7 @@ namespace slChinaMapWeb
             pg.Figures.Add(_figure = new PathFigure());
             _figure.Segments = new PathSegmentCollection();
             // Throws if the collection is empty, since coll[0] then returns null.
-            _figure.StartPoint = coll[0].GetCity.OffsetCumulative;
+            _figure.StartPoint = coll[0].GetCity.OffsetPoint;
 
             LineSegment seg;
             // One straight segment per following city, so n cities give n-1 legs joined with round
@@ -78,7 +78,7 @@ namespace slChinaMapWeb
             for (int i = 1; i < coll.Count; i++)
             {
                 seg = new LineSegment();
-                seg.Point = coll[i].GetCity.OffsetCumulative;
+                seg.Point = coll[i].GetCity.OffsetPoint;
                 _figure.Segments.Add(seg);
             }
         }

@@ -8,7 +8,7 @@ namespace slChinaMapWeb
     {
         public void InitializeComponent()
         {
-            // 6 × 9, so OffsetCumulative's +3, +4.5 is the marker's centre.
+            // 6 × 9, so OffsetPoint's +3, +4.5 is the marker's centre.
             this.Width = 6;
             this.Height = 9;
             this.Content = new Ellipse() { Fill = new SolidColorBrush(Colors.Red) };

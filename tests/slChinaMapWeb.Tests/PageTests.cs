@@ -56,7 +56,7 @@ namespace slChinaMapWeb.Tests
             Assert.Equal(PenLineJoin.Round, path.StrokeLineJoin);
             PathFigure figure = ((PathGeometry)path.Data).Figures.Single();
             Assert.Equal(new Point(213, 254.5), figure.StartPoint);
-            Assert.Equal(CityData.Cities.Skip(1).Select(c => c.OffsetCumulative), figure.Segments.Cast<LineSegment>().Select(s => s.Point));
+            Assert.Equal(CityData.Cities.Skip(1).Select(c => c.OffsetPoint), figure.Segments.Cast<LineSegment>().Select(s => s.Point));
 
             Storyboard storyboard = (Storyboard)page.LayoutRoot.Resources["ds"];
             PointAnimationUsingKeyFrames animation = (PointAnimationUsingKeyFrames)storyboard.Children.Single();
